@@ -5,13 +5,9 @@ using System.Linq;
 using System.Text;
 using Quatania.CADFactoryMgd;
 using Quatania.CADInterfacesMgd;
-using Quatania.CADInterfacesMgd.ViewInterfaces;
 using Quatania.CDTranslatorMgd;
-using Quatania.CDBIM_Documents;
-using Quatania.CDBIM_DBInterface;
 using System.Windows.Forms;
 using System.Drawing;
-using Quatania.TDTOperations;
 using QuataniaIng.IDSDomain.Entities;
 using QuataniaIng.IDSDomain.Extensions;
 

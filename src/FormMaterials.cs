@@ -1,5 +1,5 @@
 using Quatania.CADFactoryMgd;
-using Quatania.CADInterfaceMgd;
+using Quatania.CADInterfacesMgd;
 using Quatania.CDTranslatorMgd;
 using System;
 using System.Collections.Generic;
