@@ -66,6 +66,7 @@ namespace Quatania.CDBIM_Materials
 
             ok = LoadMaterials();
             if (ok == 0) return ok;
+            ok = 0;
 			
             FormMaterials frmMat = new FormMaterials(diz, this);
             if( frmMat.ShowDialog() == DialogResult.OK )
@@ -80,9 +81,7 @@ namespace Quatania.CDBIM_Materials
                     List<CDMaterial> sew_mat = materials.Where(t => t.Category == GetCD_SEW_Category()).ToList();
                     List<CDMaterial> hy8_mat = materials.Where(t => t.Category == GetCD_HY8_Category()).ToList();
 
-                    // The return value counts the data files written (0 to 2), and it is what this
-                    // method returns. A caller testing for 1 sees 2 on a full save.
-                    ok = SaveHydraulicMaterials(acq_mat, sew_mat);
+                    SaveHydraulicMaterials(acq_mat, sew_mat);
                     // This runs while the hydraulic materials are still in the list, so their
                     // property sets are written to the pset file even though they are left out of
                     // the XML.
@@ -98,6 +97,7 @@ namespace Quatania.CDBIM_Materials
                     hy8_mat.ForEach(t => materials.Remove(t));
 
                     ObjectSerializer.WriteXML(materials, materialFile);
+                    ok = 1;
                 }
                 catch (Exception ex)
                 {
@@ -110,13 +110,13 @@ namespace Quatania.CDBIM_Materials
 		}
        
         /// <summary>
-        /// Clearing first keeps a reload from adding defaults and hydraulic entries twice. The
-        /// return value comes from the property load only.
+        /// Clearing first keeps a reload from adding defaults and hydraulic entries twice. A data
+        /// file that can't be read gives 0, with ErrMsg telling which.
         /// </summary>
         public int LoadMaterials()
         {
             materials.Clear();
-            LoadAllMaterials();            
+            if (LoadAllMaterials() == 0) return 0;
             int ok = LoadMaterialsProperties();
 
             LoadIdsMaterials();
@@ -211,9 +211,8 @@ namespace Quatania.CDBIM_Materials
         {
             int ok = 0;
 
-            // The StreamReader constructor throws when the file is missing instead of returning
-            // null, so the else branch is never reached and the exception goes up to the caller.
-            StreamReader acq_sr = new StreamReader(acq_mat_file);
+            // A missing file gives no reader, and the else branch sets ErrMsg.
+            StreamReader acq_sr = File.Exists(acq_mat_file) ? new StreamReader(acq_mat_file) : null;
             if (acq_sr != null)
             {
                 string line = "";
@@ -243,7 +242,7 @@ namespace Quatania.CDBIM_Materials
                 ErrMsg = diz.TrMsg("Problemi nella lettura del file ") + acq_mat_file;
                 return 0;
             }
-            StreamReader sew_sr = new StreamReader(sew_mat_file);
+            StreamReader sew_sr = File.Exists(sew_mat_file) ? new StreamReader(sew_mat_file) : null;
             if (sew_sr != null)
             {
                 string line = "";
@@ -522,11 +521,10 @@ namespace Quatania.CDBIM_Materials
 
         public string GetScenarioName()
         {
-            // For "Roads\\Scen1" this returns "Scen1". A trailing backslash gives an empty string,
-            // because idx is always less than the length.
+            // For "Roads\\Scen1" this returns "Scen1". A trailing backslash gives "Default".
             int idx = folderScenario.LastIndexOf("\\");
             if (idx == -1) return "Default";
-            else if (idx < folderScenario.Length) return folderScenario.Substring(idx + 1);
+            else if (idx < folderScenario.Length - 1) return folderScenario.Substring(idx + 1);
             else return "Default";
 
         }

@@ -46,6 +46,8 @@ namespace Quatania.CDBIM_Materials
         {
             LoadTreeViewMaterials();
             LoadBIMLayers();
+            // Selecting the root hides the editors through AfterSelect.
+            TV_Materials.SelectedNode = rootNode;
         }
 
         private void LoadBIMLayers()
@@ -195,6 +197,7 @@ namespace Quatania.CDBIM_Materials
             tb_desc.Text = currMat.Descriprion;
             tb_desc.Enabled = currMat.IsEditable;
             b_color.BackColor = currMat.Color;
+            ck_entcol.Checked = currMat.ColorByEnt;
             // HY8 materials keep their colour: both the picker and the by-entity box are disabled.
             if (e.Node.Parent.Text == matManager.GetCD_HY8_Category())
             {
@@ -454,7 +457,7 @@ namespace Quatania.CDBIM_Materials
                 // Selecting the root before removing the node hides the editors through
                 // AfterSelect.
                 this.TV_Materials.SelectedNode = rootNode;
-                this.TV_Materials.Nodes.Remove(cat);
+                cat.Remove();
             }
         }
 
@@ -507,7 +510,7 @@ namespace Quatania.CDBIM_Materials
                 // Selecting the parent before removal runs BeforeSelect and AfterSelect while the
                 // node still exists.
                 this.TV_Materials.SelectedNode = mat.Parent;
-                this.TV_Materials.Nodes.Remove(mat);
+                mat.Remove();
             }
         }
 
@@ -534,6 +537,9 @@ namespace Quatania.CDBIM_Materials
                     e.CancelEdit = true;
                 }
             }
+            // An accepted name is given to the category's materials too.
+            if (e.Label != null && !e.CancelEdit)
+                materials.Where(t => t.Category == prevCategoryName).ToList().ForEach(t => t.Category = e.Label);
             TV_Materials.LabelEdit = false;
         }
 

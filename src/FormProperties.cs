@@ -21,7 +21,8 @@ namespace Quatania.CDBIM_Materials
         /// </summary>
         string prevPsetName = "";
         /// <summary>
-        /// Suffix for the next new group name. It only ever increases during this dialog.
+        /// Suffix for the next new group name. It only ever increases during this dialog, and
+        /// skips the names the material already holds.
         /// </summary>
         int psetNew = 0;
 
@@ -144,8 +145,10 @@ namespace Quatania.CDBIM_Materials
         }
         void Tsmi_add_Click(object sender, EventArgs e)
         {
-            // For example, the first two adds give the translated "Pset_" followed by 0, then 1.
+            // For example, the first two adds give the translated "Pset_" followed by 0, then 1,
+            // unless the material holds those names already.
             string name = diz.TrMsg("Pset_") + psetNew++;
+            while (mat.Properties.ContainsKey(name)) name = diz.TrMsg("Pset_") + psetNew++;
             root.Nodes.Add(name);
             mat.Properties.Add(name, new List<CDMaterialProperty>());
         }
@@ -238,10 +241,12 @@ namespace Quatania.CDBIM_Materials
             // = 206.
             lv_prop.Columns.Add(diz.TrMsg("Valore"), lv_prop.Width - 235, HorizontalAlignment.Center);
 
-            // Selecting the first group fills the list through AfterSelect. With no groups nothing
-            // is selected.
+            // Selecting the first group fills the list through AfterSelect. With no groups the root
+            // is selected, which hides the property buttons.
             if (root.Nodes.Count > 0)
                 tv_prop.SelectedNode = root.Nodes[0];
+            else
+                tv_prop.SelectedNode = root;
         }
         void FormProperties_FormClosing(object sender, FormClosingEventArgs e)
         {
