@@ -75,8 +75,8 @@ namespace Quatania.CDBIM_Materials.Tests
             });
             Assert.Single(messages);
 
-            CDMaterial steel = Open().Materials.Single(t => t.Name == "PVC" && t.Category == Road);
-            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), steel.Color.ToArgb());
+            CDMaterial renamed = Open().Materials.Single(t => t.Name == "PVC" && t.Category == Road);
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), renamed.Color.ToArgb());
         }
 
         [Fact]
