@@ -262,7 +262,7 @@ namespace Quatania.CDBIM_Materials.Tests
                 {
                     TreeView sets = Get<TreeView>(p, "tv_prop");
                     Assert.Same(sets.Nodes[0], sets.SelectedNode);
-                    Assert.False(Get<ToolStrip>(p, "toolStrip1").Items["b_add"].Available);
+                    Assert.False(Tool(p, "b_add").Available);
                     p.Close();
                 });
                 Click(f, "b_prop");

@@ -22,11 +22,6 @@ namespace Quatania.CDBIM_Materials.Tests
             });
         }
 
-        private static ToolStripItem Tool(Form form, string name)
-        {
-            return Get<ToolStrip>(form, "toolStrip1").Items[name];
-        }
-
         [Fact]
         public void PropertySetsAreAddedRenamedAndRemoved()
         {

@@ -112,6 +112,11 @@ namespace Quatania.CDBIM_Materials.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        protected static ToolStripItem Tool(Form form, string name)
+        {
+            return Get<ToolStrip>(form, "toolStrip1").Items[name];
+        }
+
         protected static void Click(Control form, string name)
         {
             Get<Button>(form, name).PerformClick();
