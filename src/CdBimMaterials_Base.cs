@@ -125,13 +125,15 @@ namespace Quatania.CDBIM_Materials
 
         /// <summary>
         /// This only overwrites an XML file that already exists. It returns 0 without writing on a
-        /// scenario that has never been saved.
+        /// scenario that has never been saved. Pressure, gravity and culvert materials are rebuilt
+        /// on every load, so they are left out of the XML but kept in the list.
         /// </summary>
         public int SaveMaterials()
 		{
             if (File.Exists(materialFile))
             {
-                ObjectSerializer.WriteXML(materials, materialFile);
+                ObjectSerializer.WriteXML(materials.Where(t => t.Category != GetCD_ACQ_Category() &&
+                    t.Category != GetCD_SEW_Category() && t.Category != GetCD_HY8_Category()).ToList(), materialFile);
                 return 1;
             }
             return 0;

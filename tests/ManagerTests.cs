@@ -35,7 +35,10 @@ namespace Quatania.CDBIM_Materials.Tests
             File.WriteAllText(scenarioPath + "Materials.xml", "");
             manager.Materials.First(t => t.Name == "Legno").Descriprion = "Rovere";
             Assert.Equal(1, manager.SaveMaterials());
-            Assert.Equal("Rovere", Open().Materials.First(t => t.Name == "Legno").Descriprion);
+            CDMaterialManager reloaded = Open();
+            Assert.Equal("Rovere", reloaded.Materials.First(t => t.Name == "Legno").Descriprion);
+            Assert.Equal(manager.Materials.Count(t => t.Category == manager.GetCD_ACQ_Category()),
+                reloaded.Materials.Count(t => t.Category == manager.GetCD_ACQ_Category()));
         }
 
         [Fact]
