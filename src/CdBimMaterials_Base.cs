@@ -105,6 +105,7 @@ namespace Quatania.CDBIM_Materials
 					ErrMsg = ex.Message;
                 }
             }
+            frmMat.Dispose();
 
             return ok;
 		}

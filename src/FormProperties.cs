@@ -155,9 +155,12 @@ namespace Quatania.CDBIM_Materials
         private void Tv_prop_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             // A null label means the edit produced no new text. Keeping the old name needs no
-            // change.
+            // change, but label editing still ends here.
             if (e.Label == null || e.Label == prevPsetName)
+            {
+                tv_prop.LabelEdit = false;
                 return;
+            }
 
             // The name is compared only with group nodes under root.
             foreach (TreeNode treeNode in tv_prop.Nodes[0].Nodes)
@@ -183,6 +186,7 @@ namespace Quatania.CDBIM_Materials
         {
             if (e.Button == MouseButtons.Right)
             {
+                tv_prop.SelectedNode = e.Node;
                 // Root only offers Add. Group nodes offer Remove and Rename.
                 if (tv_prop.SelectedNode == root)
                 {

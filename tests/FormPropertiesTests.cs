@@ -35,9 +35,12 @@ namespace Quatania.CDBIM_Materials.Tests
                 EndEdit(tree, "Properties");
                 Assert.Equal("Pset_0", set.Text);
                 Menu(p, tree, set, "cms_tree", "tsmi_rename");
+                EndEdit(tree, "Pset_0");
+                Assert.False(tree.LabelEdit);
+                Menu(p, tree, set, "cms_tree", "tsmi_rename");
                 EndEdit(tree, "Meccaniche");
                 Answer(DialogResult.Yes);
-                Menu(p, tree, Select(tree, "Properties"), "cms_tree", "tsmi_remove");
+                Menu(p, tree, tree.Nodes[0].Nodes[0], "cms_tree", "tsmi_remove");
                 Assert.Equal(new[] { "Meccaniche" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(t => t.Text));
                 Tool(p, "b_save").PerformClick();
             });

@@ -144,11 +144,10 @@ namespace Quatania.CDBIM_Materials.Tests
             ((ContextMenuStrip)Field(form, menu)).Items[item].PerformClick();
         }
 
-        /// <summary>Right-clicks the node and closes the menu it opened, whose items keep their state.</summary>
+        /// <summary>Right-clicks the node, whatever is selected, and closes the menu it opened, whose items keep their state.</summary>
         protected static ContextMenuStrip RightClick(Form form, TreeView tree, TreeNode node)
         {
             string handler = form is FormMaterials ? "TV_Materials_NodeMouseClick" : "Tv_prop_NodeMouseClick";
-            tree.SelectedNode = node;
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0) });
             ContextMenuStrip strip = (ContextMenuStrip)Field(form, form is FormMaterials ? "cMStree" : "cms_tree");
