@@ -232,8 +232,7 @@ namespace Quatania.CDBIM_Materials
                     line = acq_sr.ReadLine();
                     mat.Descriprion = line; //description;
                     line = acq_sr.ReadLine();
-                    Color color = getColorFromString(line);
-                    mat.Color = color;
+                    mat.Color = getColorFromString(line);
 
                     materials.Add(mat);
                 }
@@ -259,8 +258,7 @@ namespace Quatania.CDBIM_Materials
                     line = sew_sr.ReadLine();
                     mat.Descriprion = line; //description;
                     line = sew_sr.ReadLine();
-                    Color color = getColorFromString(line);
-                    mat.Color = color;
+                    mat.Color = getColorFromString(line);
 
                     materials.Add(mat);
                 }
@@ -353,8 +351,8 @@ namespace Quatania.CDBIM_Materials
                 StreamReader sr = new StreamReader(prop_file, Encoding.UTF8);
                 string str = "";
                 int section = -1;
-                CDMaterial CURRENT_MATERIAL = null;
-                string CURRENT_SET_NAME = "";
+                CDMaterial currentMaterial = null;
+                string currentSetName = "";
                 char[] cdel = { '|' };
                 while (!sr.EndOfStream)
                 {
@@ -378,24 +376,24 @@ namespace Quatania.CDBIM_Materials
                         // under two categories keeps separate property sets. When no material
                         // matches, every following PSET and PROPERTIES line is skipped until the
                         // next MATERIAL header.
-                        CURRENT_MATERIAL = materials.FirstOrDefault(t => t.Category == cat && t.Name == mat_name);
+                        currentMaterial = materials.FirstOrDefault(t => t.Category == cat && t.Name == mat_name);
                     }
                     else if (section == 1)
                     {
                         //lettura del pset
-                        if (CURRENT_MATERIAL != null)
+                        if (currentMaterial != null)
                         {
-                            CURRENT_SET_NAME = str;
-                            if (!CURRENT_MATERIAL.Properties.ContainsKey(str))
+                            currentSetName = str;
+                            if (!currentMaterial.Properties.ContainsKey(str))
                             {
-                                CURRENT_MATERIAL.Properties.Add(str, new List<CDMaterialProperty>());
+                                currentMaterial.Properties.Add(str, new List<CDMaterialProperty>());
                             }
                         }
                     }
                     else if (section == 2)
                     {
                         //lettura della proprietà
-                        if (CURRENT_SET_NAME != "" && CURRENT_MATERIAL != null)
+                        if (currentSetName != "" && currentMaterial != null)
                         {
                             string[] subvals = str.Split(cdel);
                             // Only lines with exactly four fields are accepted. A value that
@@ -417,8 +415,8 @@ namespace Quatania.CDBIM_Materials
 
                                 cur_prop.Value = subvals[3];
 
-                                if (CURRENT_MATERIAL.Properties.ContainsKey(CURRENT_SET_NAME))
-                                    CURRENT_MATERIAL.Properties[CURRENT_SET_NAME].Add(cur_prop);
+                                if (currentMaterial.Properties.ContainsKey(currentSetName))
+                                    currentMaterial.Properties[currentSetName].Add(cur_prop);
                             }
                         }
                     }
