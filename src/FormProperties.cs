@@ -83,6 +83,7 @@ namespace Quatania.CDBIM_Materials
                     item.SubItems[2].Text = GetTypeString(cdmp.UnitType);
                     item.SubItems[3].Text = cdmp.Value;
                 }
+                fp.Dispose();
             }
         }
         private void B_del_Click(object sender, EventArgs e)
@@ -112,6 +113,7 @@ namespace Quatania.CDBIM_Materials
                 item.SubItems.AddRange(new string[] { cdmp.Unit, GetTypeString(cdmp.UnitType), cdmp.Value });
                 item.Tag = cdmp;
             }
+            fp.Dispose();
 
         }
         /// <summary>
